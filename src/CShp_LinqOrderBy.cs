@@ -33,7 +33,7 @@ namespace CShp_LinqOrderBy
             {
 
                 // instanciamos usando o initializer
-                new Aluno { Nome = "Carolina", Idade = 25, Matricula = new DateTime(2109,02,05) },
+                new Aluno { Nome = "Carolina", Idade = 25, Matricula = new DateTime(2019,02,05) },
                 new Aluno { Nome = "Paulo", Idade = 18, Matricula = new DateTime(2019,02,11) },
                 new Aluno { Nome = "Cristina", Idade = 21 },
                 new Aluno { Nome = "Amanda", Idade = 23, Matricula = new DateTime(2019,03,02)},

@@ -32,10 +32,10 @@ namespace CShp_LinqOrderBy.Tests
             Assert.Equal(new[]
             {
                 "02/04/2019 00:00:00 - Vitória",
+                "02/05/2019 00:00:00 - Carolina",
                 "02/10/2019 00:00:00 - José",
                 "02/11/2019 00:00:00 - Paulo",
                 "03/02/2019 00:00:00 - Amanda",
-                "02/05/2109 00:00:00 - Carolina",
                 " - Cristina",
                 " - Samuel",
                 " - Beatriz",
