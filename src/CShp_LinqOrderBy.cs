@@ -45,7 +45,7 @@ namespace CShp_LinqOrderBy
             };
 
             // criamos nossa consulta
-            // IOrderEnumerable é uma interface que herda pequenas características do IEnumerable
+            // IOrderedEnumerable é uma interface que herda pequenas características do IEnumerable
             var alunosPreMatriculados =
                 alunos.OrderByDescending(m => m.Matricula.HasValue)
                     .ThenBy(m => m.Matricula);
